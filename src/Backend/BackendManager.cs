@@ -13,7 +13,8 @@ namespace Sweeper.Backend
     {
         private string ApplicationID = "YOUR_PARSE_APPLICATION_ID";
         private string RestApiKey = "YOUR_PARSE_REST_API_KEY";
-        private static string BackendUrl = "https://parse.buddy.com/parse/";
+        // SWEEPER_BACKEND_URL points the app at another Parse server, such as one on this machine.
+        private static string BackendUrl = Environment.GetEnvironmentVariable("SWEEPER_BACKEND_URL") ?? "https://parse.buddy.com/parse/";
         /// <summary>
         /// Built from BackendUrl at construction, so the class endpoint always follows the base
         /// URL.

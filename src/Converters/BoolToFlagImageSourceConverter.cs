@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Reflection;
 using Xamarin.Forms;
 
 namespace Sweeper.Converters
@@ -9,7 +10,7 @@ namespace Sweeper.Converters
 		public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
 		{
             // A false value yields null, which clears the image so the tile shows no flag.
-            return ((bool)value) ? ImageSource.FromResource("Sweeper.ImagesPCL.flag.png", null) : null;
+            return ((bool)value) ? ImageSource.FromResource("Sweeper.ImagesPCL.flag.png", (Assembly)null) : null;
 		}
 
 		public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -19,7 +20,7 @@ namespace Sweeper.Helper
 
             // The ID must be the full manifest name including the namespace, for example
             // Sweeper.ImagesPCL.flag.png.
-            return ImageSource.FromResource(Source, null);
+            return ImageSource.FromResource(Source, (Assembly)null);
         }
     }
 }
