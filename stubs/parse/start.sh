@@ -19,6 +19,11 @@ if [ -f server.pid ]; then
   { kill "$pid" 2>/dev/null && while kill -0 "$pid" 2>/dev/null; do sleep 0.2; done; } || true
 fi
 
+if curl -sf http://127.0.0.1:1337/parse/health >/dev/null; then
+  echo "port 1337 is taken by another server; stop it first" >&2
+  exit 1
+fi
+
 admin() { PGOPTIONS="-c client_min_messages=warning" runuser -u postgres -- psql -qtAX -c "$1"; }
 [ "$(admin "SELECT 1 FROM pg_roles WHERE rolname = 'sweeper'")" = 1 ] || admin "CREATE ROLE sweeper LOGIN PASSWORD 'sweeper'"
 admin "DROP DATABASE IF EXISTS sweeper WITH (FORCE)"
@@ -27,10 +32,12 @@ admin "CREATE DATABASE sweeper OWNER sweeper"
 [ -d node_modules/parse-server ] || npm ci --no-audit --no-fund --loglevel=error
 
 nohup node_modules/.bin/parse-server config.json >server.log 2>&1 &
-echo $! >server.pid
+pid=$!
+echo $pid >server.pid
 for _ in $(seq 60); do
-  curl -sf http://127.0.0.1:1337/parse/health >/dev/null && exit 0
   sleep 1
+  kill -0 $pid 2>/dev/null || break
+  curl -sf http://127.0.0.1:1337/parse/health >/dev/null && kill -0 $pid 2>/dev/null && exit 0
 done
 echo "parse-server did not start, see stubs/parse/server.log" >&2
 exit 1

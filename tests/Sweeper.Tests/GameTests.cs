@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Threading.Tasks;
 using Sweeper.Pages;
 using Sweeper.Phone;
 using Xamarin.Forms;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Plugin.Segmented.Control;
 using Sweeper.Helper;
 using Sweeper.Pages;
@@ -71,15 +72,15 @@ namespace Sweeper.Tests
         }
 
         [Fact]
-        public void TheOnlineListHoldsOneModeByScoreAndNamesTheNamelessAnonym()
+        public async Task TheOnlineListHoldsOneModeByScoreAndNamesTheNamelessAnonym()
         {
             var player = new Player();
             var name = "Online " + Guid.NewGuid().ToString("N").Substring(0, 4);
-            App.BackendManager.PostHighscore(new Highscore { Username = name, Score = 20, Modus = "Mini" }).Wait();
-            App.BackendManager.PostHighscore(new Highscore { Username = name, Score = 90, Modus = "Mini" }).Wait();
-            App.BackendManager.PostHighscore(new Highscore { Username = name, Score = 50, Modus = "Mega" }).Wait();
-            App.BackendManager.PostHighscore(new Highscore { Username = name, Score = 0, Modus = "Mini" }).Wait();
-            App.BackendManager.PostHighscore(new Highscore { Username = " ", Score = 4321, Modus = "Mini" }).Wait();
+            await App.BackendManager.PostHighscore(new Highscore { Username = name, Score = 20, Modus = "Mini" });
+            await App.BackendManager.PostHighscore(new Highscore { Username = name, Score = 90, Modus = "Mini" });
+            await App.BackendManager.PostHighscore(new Highscore { Username = name, Score = 50, Modus = "Mega" });
+            await App.BackendManager.PostHighscore(new Highscore { Username = name, Score = 0, Modus = "Mini" });
+            await App.BackendManager.PostHighscore(new Highscore { Username = " ", Score = 4321, Modus = "Mini" });
 
             player.Tap("Highscore");
             Player.WaitUntil(() => player.Page is HighscorePage);
