@@ -89,12 +89,17 @@ namespace Sweeper.Phone
                 ?? (app.MainPage as NavigationPage)?.CurrentPage ?? app.MainPage);
         }
 
-        public static IEnumerable<Element> Descendants(Element element)
+        /// <summary>
+        /// The elements below this one; with shownOnly, none that is hidden or inside a hidden one.
+        /// </summary>
+        public static IEnumerable<Element> Descendants(Element element, bool shownOnly = false)
         {
             foreach (Element child in ((IElementController)element).LogicalChildren)
             {
+                if (shownOnly && child is VisualElement visual && !visual.IsVisible)
+                    continue;
                 yield return child;
-                foreach (var descendant in Descendants(child))
+                foreach (var descendant in Descendants(child, shownOnly))
                     yield return descendant;
             }
         }
@@ -104,21 +109,9 @@ namespace Sweeper.Phone
         /// </summary>
         public static List<string> Texts(Element page)
         {
-            return Invoke(() => ShownElements(page)
+            return Invoke(() => Descendants(page, true)
                 .Select(e => e is Label label ? label.Text : e is Button button ? button.Text : null)
                 .Where(text => !string.IsNullOrEmpty(text)).ToList());
-        }
-
-        static IEnumerable<Element> ShownElements(Element element)
-        {
-            foreach (Element child in ((IElementController)element).LogicalChildren)
-            {
-                if (child is VisualElement visual && !visual.IsVisible)
-                    continue;
-                yield return child;
-                foreach (var descendant in ShownElements(child))
-                    yield return descendant;
-            }
         }
 
         void AnswerScrollRequests(Element element)
