@@ -1,6 +1,7 @@
 // Stand-in for the phone: the part of Xamarin.Forms that the Android and iOS projects give. It has
-// a main thread, timers, an animation ticker and answers the scroll requests of a ScrollView as a
-// renderer would; it renders nothing. Its platform is "Android", its idiom Phone.
+// a main thread, timers, an animation ticker, lays out the pages at its screen size and answers the
+// scroll requests of a ScrollView as a renderer would; it renders nothing. Its platform is "Android",
+// its idiom Phone.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -64,17 +65,22 @@ namespace Sweeper.Phone
         public static void Invoke(Action action) => Invoke(() => { action(); return true; });
 
         /// <summary>
-        /// Creates the app, as the phone does when it is started, and answers the scroll requests
-        /// of every ScrollView that its pages hold.
+        /// Creates the app, as the phone does when it is started: each element of its pages gets a
+        /// renderer, the main page and each modal page are laid out at the screen size.
         /// </summary>
         public static T Launch<T>(Func<T> createApp) where T : Application
         {
             return Invoke(() =>
             {
                 var app = createApp();
-                app.DescendantAdded += (s, e) => current.AnswerScrollRequests(e.Element);
-                foreach (var element in Descendants(app))
-                    current.AnswerScrollRequests(element);
+                app.DescendantAdded += (s, e) => current.Render(e.Element);
+                app.PropertyChanged += (s, e) =>
+                {
+                    if (e.PropertyName == nameof(Application.MainPage))
+                        current.LayOut(app.MainPage);
+                };
+                app.ModalPushed += (s, e) => current.LayOut(e.Modal);
+                current.LayOut(app.MainPage);
                 app.SendStart();
                 return app;
             });
@@ -114,8 +120,25 @@ namespace Sweeper.Phone
                 .Where(text => !string.IsNullOrEmpty(text)).ToList());
         }
 
-        void AnswerScrollRequests(Element element)
+        /// <summary>
+        /// Renders the page and all that it holds, then lays it out on the whole screen.
+        /// </summary>
+        void LayOut(Page page)
         {
+            Render(page);
+            foreach (var element in Descendants(page))
+                Render(element);
+            page.Layout(new Rectangle(Point.Zero, Device.Info.ScaledScreenSize));
+        }
+
+        /// <summary>
+        /// Gives the element a renderer: it is measured from then on, and a ScrollView's scroll
+        /// requests are answered.
+        /// </summary>
+        void Render(Element element)
+        {
+            if (element is VisualElement visual)
+                visual.IsPlatformEnabled = true;
             if (!(element is ScrollView scrollView) || answeredScrollViews.TryGetValue(scrollView, out _))
                 return;
             answeredScrollViews.Add(scrollView, null);

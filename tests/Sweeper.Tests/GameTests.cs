@@ -204,6 +204,8 @@ namespace Sweeper.Tests
 
             Assert.Equal(12, player.Game.RowClimber);
             Assert.Equal(6 * 13, player.ZoneViews.Count);
+            var scrollView = player.All<CustomRenderer.CustomScrollView>(player.Game.board).Single();
+            Player.WaitUntil(() => scrollView.ScrollY == 10 * (int)App.viewZoneHeight && App.viewZoneHeight > 0);
         }
 
         [Fact]

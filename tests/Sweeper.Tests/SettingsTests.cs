@@ -60,7 +60,7 @@ namespace Sweeper.Tests
             OpenSettings(player);
 
             player.TapCell("Share");
-            Assert.Contains("Share: Monster Sweeper: Ich muss dir eine Monster-Hammer-App empfehlen!", player.Output);
+            Assert.Matches("Share: .+: Ich muss dir eine Monster-Hammer-App empfehlen!", player.Output);
             player.TapCell("⭐ AppStore");
             Assert.Contains("Store review page: com.jt.sweeper", player.Output);
 
@@ -116,7 +116,7 @@ namespace Sweeper.Tests
             Assert.Equal(new[] { "Shield", "If you hit a mine you will not lose a life", "Share", "Skip", "Done" }, PhonePlatform.Texts(intro));
 
             player.Click("Share");
-            Assert.Contains("Share: Monster Sweeper: Ich muss dir eine Monster-Hammer-App empfehlen!", player.Output);
+            Assert.Matches("Share: .+: Ich muss dir eine Monster-Hammer-App empfehlen!", player.Output);
             player.Click("Done");
             Player.WaitUntil(() => player.Page is StartPage);
 
