@@ -130,7 +130,7 @@ namespace Sweeper.Pages
 
 		public async Task AnimateWinFrame()
 		{
-			await Task.Run(async () =>
+			await Device.InvokeOnMainThreadAsync(async () =>
 			{
 				WinFrame.Scale = 0;
 				WinFrame.Opacity = 0;
@@ -145,7 +145,7 @@ namespace Sweeper.Pages
 
 		public void AnimateGameOverFrame()
 		{
-			Task.Run(async () =>
+			Device.BeginInvokeOnMainThread(async () =>
 			{
 				GameOverFrame.Scale = 0;
 				GameOverFrame.Opacity = 0;

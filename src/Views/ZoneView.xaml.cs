@@ -50,8 +50,7 @@ namespace Sweeper.Views
                 return;
             }
 
-            AnimateZone();
-            Task.Run(async () =>
+            Device.BeginInvokeOnMainThread(async () =>
             {
                  await AnimateZone(); 
             });
@@ -59,7 +58,7 @@ namespace Sweeper.Views
 
         public async Task AnimateMonster()
         {
-            await Task.Run(async () =>
+            await Device.InvokeOnMainThreadAsync(async () =>
             {
                     monsterImage.Rotation = 0;
                     uint duration = 1000;
@@ -75,7 +74,7 @@ namespace Sweeper.Views
 
         public async Task AnimateZone()
         {
-            await Task.Run(async() =>
+            await Device.InvokeOnMainThreadAsync(async() =>
             {
                         zoneGrid.RotationX = 0;
                         // The label and monster start flipped 180 degrees so they read upright

@@ -1,7 +1,7 @@
 // Stand-in for the phone: the part of Xamarin.Forms that the Android and iOS projects give. It has
-// a main thread, timers, an animation ticker, lays out the pages at its screen size and answers the
-// scroll requests of a ScrollView as a renderer would; it renders nothing. Its platform is "Android",
-// its idiom Phone.
+// a main thread, the only one that may change a shown view, timers, an animation ticker, lays out
+// the pages at its screen size and answers the scroll requests of a ScrollView as a renderer would;
+// it renders nothing. Its platform is "Android", its idiom Phone.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -132,13 +132,21 @@ namespace Sweeper.Phone
         }
 
         /// <summary>
-        /// Gives the element a renderer: it is measured from then on, and a ScrollView's scroll
-        /// requests are answered.
+        /// Gives the element a renderer: it is measured from then on, refuses changes off the main
+        /// thread, and a ScrollView's scroll requests are answered.
         /// </summary>
         void Render(Element element)
         {
-            if (element is VisualElement visual)
+            if (element is VisualElement visual && !visual.IsPlatformEnabled)
+            {
                 visual.IsPlatformEnabled = true;
+                // As on Android, a view that has a renderer may only be changed on the main thread.
+                visual.PropertyChanged += (s, e) =>
+                {
+                    if (IsInvokeRequired)
+                        throw new InvalidOperationException($"{e.PropertyName} of {s} changed off the main thread");
+                };
+            }
             if (!(element is ScrollView scrollView) || answeredScrollViews.TryGetValue(scrollView, out _))
                 return;
             answeredScrollViews.Add(scrollView, null);

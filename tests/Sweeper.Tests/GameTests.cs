@@ -58,6 +58,8 @@ namespace Sweeper.Tests
             Assert.Equal(zone.zoneValue.ToString(), zone.num_txt);
             Assert.Contains("10 🌕", PhonePlatform.Texts(player.Page));
             Assert.Equal(3, player.Game.RemainingLifes);
+            var view = player.ViewOf(zone);
+            Player.WaitUntil(() => view.FindByName<Grid>("zoneGrid").RotationX == 180 && view.FindByName<Label>("numLabel").Opacity == 1, 5);
         }
 
         [Fact]
@@ -139,6 +141,7 @@ namespace Sweeper.Tests
             Assert.Equal(2, player.Game.RemainingLifes);
             Assert.Contains("Vibration: 500 ms", player.Output);
             Assert.False(page.FindByName<Frame>("GameOverFrame").IsVisible);
+            Player.WaitUntil(() => player.ViewOf(monster).FindByName<Image>("monsterImage").Rotation == 360, 5);
 
             player.LoseGame();
             Assert.True(page.FindByName<Frame>("GameOverFrame").IsVisible);
@@ -183,6 +186,7 @@ namespace Sweeper.Tests
             player.Tap(chest);
             Assert.All(player.Zones.Where(z => z.state), z => Assert.True(z.bomb_mc_visible));
             Assert.True(page.FindByName<Frame>("WinFrame").IsVisible);
+            Player.WaitUntil(() => page.FindByName<Frame>("WinFrame").Scale == 1 && page.FindByName<Frame>("WinFrame").Opacity == 1, 5);
             player.Click("Next");
 
             var game = player.Game;

@@ -115,7 +115,7 @@ namespace Sweeper.Tests
         /// <summary>
         /// The view of the zone, once the board shows it.
         /// </summary>
-        ZoneView ViewOf(Zone zone)
+        public ZoneView ViewOf(Zone zone)
         {
             ZoneView view = null;
             WaitUntil(() => (view = ZoneViews.FirstOrDefault(v => v.BindingContext == zone)) != null);
