@@ -71,8 +71,7 @@ namespace Sweeper.Backend
                     var where = "?where={\"Modus\":{\"$eq\":\"" + modus.ToString() + "\"}}";
                     // The minus sign sorts by Score descending, so this returns the top twenty.
                     var orderAndLimit = "&order=-Score&limit=20";
-                    var combined = where + orderAndLimit;
-                    using (var request = new HttpRequestMessage(new HttpMethod("GET"), GameScoreDbPath + combined))
+                    using (var request = new HttpRequestMessage(new HttpMethod("GET"), GameScoreDbPath + where + orderAndLimit))
                     {
                         request.Headers.TryAddWithoutValidation("X-Parse-Application-Id", ApplicationID);
                         request.Headers.TryAddWithoutValidation("X-Parse-REST-API-Key", RestApiKey);

@@ -25,8 +25,6 @@ namespace Sweeper.CustomRenderer
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
-
-            var context = BindingContext;
         }
     }
 }

@@ -71,7 +71,7 @@ namespace Sweeper.Helper
         private static List<Highscore> prepareList(List<Highscore> list, GameModus modus)
         {
             //table containing only the selected gamemodus highscores orderby score as long
-            var scoreList = list.Where(i => i.Modus.Equals(modus.ToString())).ToList().OrderByDescending(o => o.Score);
+            var scoreList = list.Where(i => i.Modus.Equals(modus.ToString())).OrderByDescending(o => o.Score);
 
             //take the top ten scores and put back in a list
             return scoreList.Take(10).ToList();

@@ -22,7 +22,7 @@ namespace Sweeper.Helper
         /// invokes.
         /// </summary>
         public static readonly BindableProperty CommandProperty =
-            BindableProperty.CreateAttached("Command", typeof(ICommand), typeof(LongPressedEffect), (object)null);
+            BindableProperty.CreateAttached("Command", typeof(ICommand), typeof(LongPressedEffect), null);
 
         public static ICommand GetCommand(BindableObject view)
         {
@@ -38,11 +38,11 @@ namespace Sweeper.Helper
         /// The value passed to the command on a long press, such as the pressed tile.
         /// </summary>
         public static readonly BindableProperty CommandParameterProperty =
-            BindableProperty.CreateAttached("CommandParameter", typeof(object), typeof(LongPressedEffect), (object)null);
+            BindableProperty.CreateAttached("CommandParameter", typeof(object), typeof(LongPressedEffect), null);
 
         public static object GetCommandParameter(BindableObject view)
         {
-            return (object)view.GetValue(CommandParameterProperty);
+            return view.GetValue(CommandParameterProperty);
         }
 
         public static void SetCommandParameter(BindableObject view, object value)

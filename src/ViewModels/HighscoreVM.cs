@@ -143,7 +143,7 @@ namespace Sweeper.ViewModels
             Enum.TryParse(modusIndex.ToString(), out GameModus modus);
             // Stored scores keep the mode as text, so it is compared with the enum name rather
             // than the index.
-            IEnumerable<Highscore> lokalHighscoreList = EasyStorage.LoadHighscoreList().Where(i => i.Modus.Equals(modus.ToString())); ;
+            IEnumerable<Highscore> lokalHighscoreList = EasyStorage.LoadHighscoreList().Where(i => i.Modus.Equals(modus.ToString()));
             HighscoreList = new ObservableCollection<Highscore>(lokalHighscoreList);
 
             AddRanksToHighscoreList();
