@@ -8,10 +8,10 @@ namespace Sweeper.Converters
 	{
 		public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
 		{
-			int surrondingForMines = (int)value;
+			int surroundingMines = (int)value;
 
             // Eight is the most neighbours a tile can have, so 1 to 8 each get their own colour.
-            switch (surrondingForMines)
+            switch (surroundingMines)
             {
 				case 0:
 					// An empty tile shows no number, so it uses the default colour.

@@ -21,12 +21,12 @@ namespace Sweeper.Helper
         public static void SaveHighscoreList(List<Highscore> list)
         {
             // Each mode keeps only its own top ten, so one mode's scores never displace another's.
-            var easyList = prepareList(list, GameModus.Mini);
+            var miniList = prepareList(list, GameModus.Mini);
             var middleList = prepareList(list, GameModus.Middle);
             var megaList = prepareList(list, GameModus.Mega);
 
             //set the lists in the app properties
-            var saveList = easyList.Concat(middleList).Concat(megaList);
+            var saveList = miniList.Concat(middleList).Concat(megaList);
             // Serialized as a single flat array; the modes are told apart by each entry's Modus
             // string.
             string strResultJson = JsonConvert.SerializeObject(saveList);
@@ -38,13 +38,13 @@ namespace Sweeper.Helper
         //load the highscorelist
         public static List<Highscore> LoadHighscoreList()
         {
-            string strUrl = LoadValue(HighscorePath);
+            string strResultJson = LoadValue(HighscorePath);
 
             // deserialize the stored list, else return a new one
-            if (!string.IsNullOrWhiteSpace(strUrl))
+            if (!string.IsNullOrWhiteSpace(strResultJson))
             {
                 // An empty or whitespace value means nothing has been saved yet.
-                return JsonConvert.DeserializeObject<List<Highscore>>(strUrl);
+                return JsonConvert.DeserializeObject<List<Highscore>>(strResultJson);
             }
             else
             {

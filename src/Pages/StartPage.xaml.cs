@@ -81,63 +81,61 @@ namespace Sweeper.Pages
         {
             var black = "#000000";
             var white = "#FFFFFF";
-            var orange = "#FFFFFF";
             var gold = "#FFD700";
-            var yellow = "#000000";
             var headerSize = 30;
             var detailSize = 20;
             // Slides appear in list order, not in the order of the numbers in the resource names.
-            SimpleAppIntro loginIntro = new SimpleAppIntro(new List<object>
+            SimpleAppIntro tutorialIntro = new SimpleAppIntro(new List<object>
             {
                 new Slide(new SlideConfig(AppResources.Header1TutorialText,
                  AppResources.Detail1TutorialText,
                  "appicon.png",
-                 black, white, orange, FontAttributes.Bold, FontAttributes.None, headerSize, detailSize)),
+                 black, white, white, FontAttributes.Bold, FontAttributes.None, headerSize, detailSize)),
                 new Slide(new SlideConfig(AppResources.Header2TutorialText,
                  AppResources.Detail2TutorialText,
                  "gameimage.jpg",
-                 black, white, orange, FontAttributes.Bold, FontAttributes.None,headerSize, detailSize)),
+                 black, white, white, FontAttributes.Bold, FontAttributes.None,headerSize, detailSize)),
                 new Slide(new SlideConfig(AppResources.Header5TutorialText,
                  AppResources.Detail5TutorialText,
                  "flag.png",
-                 black, white, orange, FontAttributes.Bold,  FontAttributes.None,headerSize, detailSize)),
+                 black, white, white, FontAttributes.Bold,  FontAttributes.None,headerSize, detailSize)),
                 new Slide(new SlideConfig(AppResources.Header7TutorialText,
                  AppResources.Detail7TutorialText,
                  "bomb_image.PNG",
-                 black, white, orange, FontAttributes.Bold, FontAttributes.None, headerSize, detailSize)),
+                 black, white, white, FontAttributes.Bold, FontAttributes.None, headerSize, detailSize)),
                 new Slide(new SlideConfig(AppResources.Header3TutorialText,
                  AppResources.Detail3TutorialText,
                  "rightarrowheads.png",
-                 black, white, orange, FontAttributes.Bold,  FontAttributes.None,headerSize, detailSize)),
+                 black, white, white, FontAttributes.Bold,  FontAttributes.None,headerSize, detailSize)),
                 new Slide(new SlideConfig(AppResources.Header6TutorialText,
                  AppResources.Detail6TutorialText,
                  "protip.jpg",
-                 black, white, orange, FontAttributes.Bold, FontAttributes.None, headerSize, detailSize)),
+                 black, white, white, FontAttributes.Bold, FontAttributes.None, headerSize, detailSize)),
                 new ButtonSlide(
                     new ButtonSlideConfig(AppResources.Header4TutorialText,
                  AppResources.Detail4TutorialText,
                  "geniusman.png",
                  gold,
                  AppResources.ShareText,
-                 yellow,
-                 "#FFFFFF",
+                 black,
+                 white,
                  new Command(()=> {
                         // This is the last slide. Its button opens the system share sheet.
                         ShowSharePopup();
                     }), 
-                 "#000000","#000000", FontAttributes.Bold, FontAttributes.None, headerSize, detailSize))
+                 black, black, FontAttributes.Bold, FontAttributes.None, headerSize, detailSize))
             }
             );
-            loginIntro.DoneButtonImage = "checked.png";
-            loginIntro.SkipButtonImage = "fastforwardarrows.png";
-            loginIntro.NextButtonImage = "rightarrow.png";
-            loginIntro.DoneButtonBackgroundColor = yellow;
-            loginIntro.SkipButtonBackgroundColor = yellow;
-            loginIntro.NextButtonBackgroundColor = yellow;
-            await Navigation.PushModalAsync(loginIntro);
+            tutorialIntro.DoneButtonImage = "checked.png";
+            tutorialIntro.SkipButtonImage = "fastforwardarrows.png";
+            tutorialIntro.NextButtonImage = "rightarrow.png";
+            tutorialIntro.DoneButtonBackgroundColor = black;
+            tutorialIntro.SkipButtonBackgroundColor = black;
+            tutorialIntro.NextButtonBackgroundColor = black;
+            await Navigation.PushModalAsync(tutorialIntro);
         }
 
-        private void ShowSharePopup(bool param = false)
+        private void ShowSharePopup()
         {
             Share.RequestAsync("Ich muss dir eine Monster-Hammer-App empfehlen!" +
                 "\n" +
@@ -163,12 +161,12 @@ namespace Sweeper.Pages
         {
             var random = new Random();
             // The upper bound is exclusive, so the horizontal offset from centre is -250 to 249.
-            var i = random.Next(-250, 250);
+            var translationX = random.Next(-250, 250);
             var shieldImage = new Image
             {
                 Source = ImageSource.FromResource("Sweeper.ImagesPCL.flag.png", (Assembly)null),
                 WidthRequest = 50,
-                TranslationX = i,
+                TranslationX = translationX,
                 TranslationY = -50,
                 HorizontalOptions = LayoutOptions.Center,
                 VerticalOptions = LayoutOptions.Start
@@ -180,7 +178,7 @@ namespace Sweeper.Pages
             // starts slowly and speeds up, so the flag appears to fall. It is removed only after
             // the move ends, and each call owns its own image, so several flags can be falling at
             // once.
-            await shieldImage.TranslateTo(i, 1500, 1500, Easing.SinIn);
+            await shieldImage.TranslateTo(translationX, 1500, 1500, Easing.SinIn);
             pageGrid.Children.Remove(shieldImage);
         }
     }
