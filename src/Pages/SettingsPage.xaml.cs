@@ -1,4 +1,5 @@
 using System;
+using Sweeper.AppConfig;
 using Sweeper.Resources;
 using Sweeper.ViewModels;
 using Xamarin.Essentials;
@@ -42,19 +43,19 @@ namespace Sweeper.Pages
         {
             await Share.RequestAsync("Ich muss dir eine Monster-Hammer-App empfehlen!\n" +
                                      "\niPhone:" +
-                                     "\nhttps://itunes.apple.com/de/app/monster-sweeper/id1450659337?mt=8" +
+                                     "\n" + Constants.AppStoreUrl +
                                      "\n" +
                                      "\nAndroid:" +
-                                     "\nhttps://play.google.com/store/apps/details?id=com.jt.sweeper", "Monster Sweeper");
+                                     "\n" + Constants.PlayStoreUrl, "Monster Sweeper");
         }
 
         public void AppStore_Clicked(object sender, EventArgs e)
         {
-            string @storeLink = string.Empty;
+            string storeLink = string.Empty;
             // The store id differs per platform; on any other platform nothing is opened.
             if (Device.RuntimePlatform == "iOS")
             {
-                @storeLink = "1450659337";
+                storeLink = Constants.AppStoreId;
                 // Only the iOS branch checks IsSupported; the Android branch calls the plugin
                 // without it.
                 if (Plugin.StoreReview.CrossStoreReview.IsSupported)
@@ -64,7 +65,7 @@ namespace Sweeper.Pages
             }
             else if (Device.RuntimePlatform == "Android")
             {
-                @storeLink = "com.jt.sweeper";
+                storeLink = Constants.PlayStoreId;
                 Plugin.StoreReview.CrossStoreReview.Current.OpenStoreReviewPage(storeLink);
             }
         }
